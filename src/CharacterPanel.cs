@@ -1,0 +1,6 @@
+/// <summary>
+/// The character inventory, on the object named "CharacterPanel".
+/// </summary>
+public class CharacterPanel : InventoryPanel<CharacterPanel>
+{
+}
