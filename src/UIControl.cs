@@ -165,14 +165,16 @@ public class UIControl : MonoBehaviour
         RuneSignet.SetActive(false);
         KnapsackPlane.SetActive(true);
         DecideButton.SetActive(true);
-        ChooseGemButton.SetActive(false);
+        ChooseGemButton.SetActive(true);
+        QuitButton.SetActive(true);
+        BackButton.SetActive(false);
     }
 
     public void CloseMagicWand()
     {
         KnapsackPlane.SetActive(false);
-        RuneSignet.SetActive(true);
-        DecideButton.SetActive(true);
+        RuneSignet.SetActive(false);
+        DecideButton.SetActive(false);
         ChooseGemButton.SetActive(false);
     }
 

@@ -56,8 +56,8 @@ public class UIControlTests
     [InlineData("BackDirectory", "WeaponryDirectory WeaponryDetail", "KnapsackPlane WeaponryForge")]
     [InlineData("OpenKnapsackAndMagicWand", "KnapsackPlane Gem ChooseGemButton DecideButton QuitButton", "BackButton")]
     [InlineData("OpenRuneSignet", "RuneSignet DecideButton BackButton", "KnapsackPlane ChooseGemButton QuitButton")]
-    [InlineData("BackMagicWand", "KnapsackPlane DecideButton", "RuneSignet ChooseGemButton")]
-    [InlineData("CloseMagicWand", "RuneSignet DecideButton", "KnapsackPlane ChooseGemButton")]
+    [InlineData("BackMagicWand", "KnapsackPlane DecideButton ChooseGemButton QuitButton", "RuneSignet BackButton")]
+    [InlineData("CloseMagicWand", "", "KnapsackPlane RuneSignet DecideButton ChooseGemButton")]
     public void EachFlowShowsAndHidesThePanelsItsCodeNames(string flow, string shown, string hidden)
     {
         foreach (GameObject obj in Objects(shown))
