@@ -15,11 +15,11 @@ public class WhiteNoise : MonoBehaviour {
         }
 
         // The first index runs to width, matching how the array was allocated.
-        for (int y = 0; y < width; y++)
+        for (int x = 0; x < width; x++)
         {
-            for (int x = 0; x < height; x++)
+            for (int y = 0; y < height; y++)
             {
-                noise[y][x] = (float)rng.NextDouble() % 1;
+                noise[x][y] = (float)rng.NextDouble() % 1;
             }
         }
 
